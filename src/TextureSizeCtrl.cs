@@ -12,10 +12,10 @@ namespace MultiLoader.Data
 
     public class TextureSizeCtrl
     {
-        public static int ToInt(TextureSize lod)
+        public static int ToInt(TextureSize size)
         {
             // 16 << index equals 2^(index+4): s16 gives 16, and s256 gives 16 << 4 = 256.
-            return 16 << (int)lod;
+            return 16 << (int)size;
         }
 
 
