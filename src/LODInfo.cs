@@ -1,5 +1,3 @@
-using MultiLoader.Data;
-
 namespace MultiLoader.Data
 {
     /// <summary>
